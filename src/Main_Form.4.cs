@@ -1,0 +1,444 @@
+using System;
+using CefSharp.WinForms;
+using CefSharp;
+using System.Threading;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using System.Data;
+using System.Net;
+using System.Data.SqlClient;
+
+namespace Cong_GDBHYT
+{
+    public partial class Main_Form : Form
+    {
+        private void btn_delete_Click(object sender, EventArgs e)
+        {
+            // The delete source is requested before the confirmation, so the one-second pause
+            // below gives the page text time to reach richTextBox1 while the user answers.
+            var task = getSource_delete();
+            if (MessageBox.Show("Bạn có chắc chắn xóa hồ sơ XML không?", "THÔNG BÁO", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                System.Threading.Thread.Sleep(1000);
+                // The portal's pager summary reads like "Page x of y (N items)"; replacing "
+                // items" and "(" with '^' and splitting leaves the item count N at index 1. If the
+                // summary is missing, the index lookup throws and the catch below reports the
+                // error.
+                string[] delete_source = Regex.Match(richTextBox1.Text, @"dxp-lead dxp-summary(.*?)</b>").Groups[1].Value.Replace(" items", "^").Replace("(", "^").Split('^');
+                try
+                {
+                    int delete_tong = int.Parse(delete_source[1]);
+                    int delete_nhap = int.Parse(cbo_so_hs.Text);
+                    // Tong_so_hs is the smaller of the portal's record count and the number typed
+                    // in cbo_so_hs. Example: 120 on the portal and 50 requested gives 50; 30 on
+                    // the portal and 50 requested gives 30.
+                    if (delete_tong >= delete_nhap)
+                    {
+                        Tong_so_hs = delete_nhap;
+                    };
+                    if (delete_tong < delete_nhap)
+                    {
+                        Tong_so_hs = delete_tong;
+                    };
+                    string lb_del = " hồ sơ XML chi tiết";
+                    // address_code 1 means the detailed XML list and 2 means the 79-80 summary
+                    // list; any other value deletes nothing.
+                    if (address_code == 2)
+                    {
+                        lb_del = " hồ sơ tổng hợp 79-80";
+                    }
+                    if (MessageBox.Show("Cho phép tôi xóa " + Tong_so_hs.ToString() + lb_del + " nhé!", "THÔNG BÁO", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                    {
+                        lbl_id.Visible = true;
+                        Thread.Sleep(500);
+                        // Deletion works from the captured page source, so an empty capture skips
+                        // it even after the user has confirmed.
+                        if (richTextBox1.Text != "")
+                        {
+                            if (address_code == 1)
+                            {
+                                delete_xml1(richTextBox1.Text);
+                            }
+                            if (address_code == 2)
+                            {
+                                delete_xml2(richTextBox1.Text);
+                            }
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Gặp lỗi khi xóa hồ sơ, lỗi: " + ex.Message, "THÔNG BÁO", MessageBoxButtons.OK);
+                    groupBox10.Visible = false;
+                }
+            }
+        }
+        private void btn_nap_3360_Click(object sender, EventArgs e)
+        {
+            AutoClosingMessageBox.Show("CÁC CỘT TIỀN TRONG FILE PHẢI LÀ ĐỊNH DẠNG TEXT", "THÔNG BÁO", 3000);
+            nap_3360();
+            tongcp();
+        }
+        /// <summary>
+        /// Turns "yyyyMMddHHmm" into "dd/MM/yyyy HH:mm", for example "202301150930" into
+        /// "15/01/2023 09:30". An empty or unparsable input comes back unchanged rather than
+        /// throwing.
+        /// </summary>
+        public static string chuyen_doi_ngay(string ngay)
+        {
+            try
+            {
+                if (ngay != "")
+                {
+                    ngay = DateTime.ParseExact(ngay, "yyyyMMddHHmm",
+                               System.Globalization.CultureInfo.InvariantCulture).ToString("dd/MM/yyyy HH:mm");
+                }
+                return ngay;
+            }
+            catch (Exception)
+            {
+                return ngay;
+            }
+        }
+        private void btn_nap_his_Click(object sender, EventArgs e)
+        {
+            if (chk_nap3360.Checked == false)
+            {
+                nap_bn();
+            }
+            if (chk_nap3360.Checked == true)
+            {
+                try
+                {
+                    string sqlconn = string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", txt_server_130.Text, cbo_data_130.Text, txt_username_130.Text, txt_password_130.Text);
+                    SqlConnection conn_130 = new SqlConnection(sqlconn);
+                    conn_130.Open();
+                    // ngay_vao and ngay_ra are stored as 12-digit yyyyMMddHHmm text. The nested
+                    // stuff calls insert a space after the date and a colon after the hour so SQL
+                    // Server can convert them to datetime. The range filter compares them as
+                    // numbers against the From date at 0000 and the To date at 2359, so both end
+                    // days are included.
+                    String chuoi_sql = "SELECT stt,ma_bn makcb, ma_the mathebhyt,ho_ten hoten, convert(datetime, stuff(stuff(ngay_vao, 9, 0, ' '), 12, 0, ':')) AS ngaydk,"
+                    + "convert(datetime, stuff(stuff(ngay_ra, 9, 0, ' '), 12, 0, ':')) ngaytt, NGAY_TTOAN, "
+                    + "t_tongchi tongsautru, t_bhtt bhtt,t_bntt bnphainopthem, Gioi_tinh,NGAY_SINH,GT_THE_TU,GT_THE_DEN,MA_DKBD "
+                    + "FROM DS_3360 WHERE CONVERT(float, ngay_vao) >= '" + DateTime.Parse(ngay_tt_tu.Text).ToString("yyyyMMdd0000") + "' AND  CONVERT(float, ngay_ra) <= '" + DateTime.Parse(ngay_tt_den.Text).ToString("yyyyMMdd2359") + "'";
+                    txt_code.Text = chuoi_sql;
+                    SqlDataAdapter da_cp = new SqlDataAdapter(chuoi_sql, conn_130);
+                    DataTable dt_cp = new DataTable();
+                    da_cp.Fill(dt_cp);
+                    GridView_HIS.DataSource = dt_cp;
+                    conn_130.Close();
+                    // RowCount counts the grid's blank new-row line, so more than 1 means at least
+                    // one real record was loaded.
+                    if (GridView_HIS.RowCount > 1)
+                    {
+                        btn_loc.Enabled = true;
+                        btn_xuat_excel_ds.Visible = true;
+                    }
+                    tongcp();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Lỗi");
+                }
+            }
+            tongcp();
+        }
+        private void btn_clear_gridview_web_Click(object sender, EventArgs e)
+        {
+            trang_vua_nap = 0;
+            txt_tong_bn_gd.Text = "0";
+            try
+            {
+                GridView_Web.Rows.Clear();
+                btn_clear_gridview_web.Visible = false;
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Lỗi");
+            }
+        }
+        private void btn_copy_Click(object sender, EventArgs e)
+        {
+            if (chk_nap3360.Checked == false)//nếu chọn chức năng nạp bệnh nhân
+            {
+                // The last grid row is the blank new-row line, so n is the number of real
+                // patients. The loop runs backwards and prepends each ID, so the string keeps grid
+                // order with a ';' after every ID.
+                int n = GridView_HIS.RowCount - 1;
+                if (n > 1)
+                {
+                    string chuoi_ma_bn = "";
+                    for (int i = n - 1; i >= 0; i--)//n-1 bỏ qua dòng cuối cùng
+                    {
+                        chuoi_ma_bn = GridView_HIS.Rows[i].Cells["ma_bn"].Value.ToString() + ";" + chuoi_ma_bn;
+                    }
+                    Clipboard.SetText(chuoi_ma_bn);
+                    if (AutoClosingMessageBox.Show("Đã copy danh sách " + n.ToString() + " bệnh nhân. Bạn hãy Paste vào HIS và xuất lại", "THÔNG BÁO", 3000) == DialogResult.OK)
+                    {
+                        // Copies again after the message box closes, in case the clipboard changed
+                        // while the message was showing.
+                        Clipboard.SetText(chuoi_ma_bn);//copy lại  
+                    }
+                }
+            }
+        }
+        private void btn_xoa_dong_Click(object sender, EventArgs e)
+        {
+            if (GridView_HIS.SelectedRows.Count > 0)
+            {
+                GridView_HIS.Rows.RemoveAt(GridView_HIS.SelectedRows[0].Index);
+                tongcp();
+            }
+        }
+        private void chk_nap3360_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chk_nap3360.Checked == true)
+            {
+                label1.Text = "Chọn file";
+                label2.Visible = false;
+                label3.Visible = false;
+                btn_nap_xml.Visible = true;
+                chk_tu_dong_nap.Visible = true;
+                txt_file_3360_path.Visible = true;
+                cbo_dang_dt.Visible = false;
+                khoa_tt.Visible = false;
+                cbo_kieu_ngay.Visible = false;
+                chk_co_bhtt.Visible = false;
+                chk_tinh_lai_tong_tien.Visible = false;
+                btn_nap_3360.Visible = true;
+            }
+            if (chk_nap3360.Checked == false)
+            {
+                label1.Text = "Dạng ĐT";
+                txt_file_3360_path.Visible = false;
+                cbo_dang_dt.Visible = true;
+                khoa_tt.Visible = true;
+                cbo_kieu_ngay.Visible = true;
+                chk_tinh_lai_tong_tien.Visible = true;
+                btn_nap_3360.Visible = false;
+                chk_tu_dong_nap.Visible = false;
+            }
+        }
+        private void btn_check_Click_1(object sender, EventArgs e)
+        {
+            trang_vua_nap = 0;
+            // When the patient counts differ, the HIS load restarts from the payment date of the
+            // second web row. That row must exist and hold at least 10 characters, or the call
+            // throws.
+            if (Tong_BN.Text != txt_tong_bn_gd.Text)
+            {
+                if (MessageBox.Show("Lệch bệnh nhân. Bạn có muốn nạp lại không?", "THÔNG BÁO", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                {
+                    ngay_tt_tu.Text = GridView_Web.Rows[1].Cells["ngayttoan"].Value.ToString().Substring(0, 10);
+                    btn_nap_his.PerformClick();
+                }
+            }
+            if (Tong_BN.Text == txt_tong_bn_gd.Text)
+            {
+                // Thousand separators are removed before comparing, so "1.234.567" and "1,234,567"
+                // match. Checks run in order: patient count, total, insurance-paid, then
+                // patient-paid, and the first mismatch stops the rest.
+                if (tongtien.Text.Replace(".", "").Replace(",", "") == txt_tong_tien_gd.Text.Replace(".", "").Replace(",", ""))
+                {
+                    if (Tong_BHTT.Text.Replace(".", "").Replace(",", "") == txt_tong_bhtt_gd.Text.Replace(".", "").Replace(",", ""))
+                    {
+                        if (Tong_BNTT.Text.Replace(".", "").Replace(",", "") == txt_tong_bntt_gd.Text.Replace(".", "").Replace(",", ""))
+                        {
+                            if (MessageBox.Show("Chúc mừng bạn. Số liệu của bạn đã khớp! Bạn có muốn gửi giám định không?", "THÔNG BÁO", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                            {
+                                if (MessageBox.Show("Bạn có chắc chắn muốn gửi giám định không?", "THÔNG BÁO", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                {
+                                    // The web grid is cleared and the portal tab is shown before
+                                    // the portal buttons are clicked. The short sleeps space the
+                                    // three scripted clicks (select all, request review, confirm)
+                                    // because ExecuteScriptAsync returns without waiting for the
+                                    // page.
+                                    btn_clear_gridview_web_Click(this, new EventArgs());
+                                    tabControl.SelectedIndex = 0;
+                                    System.Threading.Thread.Sleep(200);
+                                    browser.ExecuteScriptAsync("document.getElementById('gvDanhSachHoSo_DXSelAllBtn0_D').click()");
+                                    System.Threading.Thread.Sleep(200);
+                                    browser.ExecuteScriptAsync("document.getElementById('btnDeNghiTT').click()");
+                                    System.Threading.Thread.Sleep(200);
+                                    browser.ExecuteScriptAsync("document.getElementById('btnDongYGuiDeNghiTT').click()");
+                                }
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show("Lệch tổng tiền bệnh nhân thanh toán!", "THÔNG BÁO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Lệch tổng tiền bảo hiểm thanh toán!", "THÔNG BÁO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Lệch tổng tiền!", "THÔNG BÁO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            else
+            {
+                MessageBox.Show("Lệch tổng số bệnh nhân!", "THÔNG BÁO", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The buttons on each tab are only rearranged while the browser is on the record-list
+            // page. On any other page the tab change leaves the controls as they are.
+            if (browser.Address == "https://gdbhyt.baohiemxahoi.gov.vn/DanhSachHSKCB/Index")
+            {
+                if (tabControl.SelectedTab.Text == "Đối chiếu")
+                {
+                    load_ds_khoa();
+                    btn_delete.Visible = false;
+                    cbo_so_hs.Visible = false;
+                    lbl_id.Visible = false;
+                    btn_xuat_excel_ds.Visible = true;
+                    btn_nap_xml.Visible = false;//cho all trang ko hiện nạp XML
+                    chk_tu_dong_nap.Visible = false;
+                    if (GridView_Web.RowCount > 1)
+                    {
+                        System.Threading.Thread.Sleep(500);
+                    }
+                    else
+                    {
+                    }
+                }
+                else if (tabControl.SelectedTab.Text == "Cổng giám định")
+                {
+                    btn_delete.Visible = true;
+                    cbo_so_hs.Visible = true;
+                    btn_xuat_excel_ds.Visible = false;
+                    btn_nap_xml.Visible = true;
+                    chk_tu_dong_nap.Visible = true;
+                }
+
+                else
+                {
+                    btn_delete.Visible = false;
+                    cbo_so_hs.Visible = false;
+                    lbl_id.Visible = false;
+                    btn_xuat_excel_ds.Visible = false;
+                    btn_nap_xml.Visible = true;
+                    chk_tu_dong_nap.Visible = true;
+                }
+            }
+        }
+        private void button2_Click(object sender, EventArgs e)
+        {
+            // A HEAD request with a 15-second timeout only tests whether the insurance site can be
+            // reached; the response body is not needed.
+            HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create("https://baohiemxahoi.gov.vn");
+            myHttpWebRequest.Timeout = 15000;
+            myHttpWebRequest.Method = "HEAD";
+            try
+            {
+                using (HttpWebResponse myHttpWebResposne = (HttpWebResponse)myHttpWebRequest.GetResponse())
+                {
+                    MessageBox.Show("Kết nối thành công", "Thông báo");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Lỗi kết nối");
+            }
+        }
+        private void txt_url_add_KeyPress(object sender, KeyPressEventArgs e)
+        {
+
+        }
+        private void txt_url_add_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                browser.Load(txt_url_add.Text);
+            }
+        }
+        private void chk_tu_dong_nap_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chk_tu_dong_nap.Checked == true)
+            {
+                nap_nhieu_trang = "1";
+            }
+            if (chk_tu_dong_nap.Checked == false)
+            {
+                nap_nhieu_trang = "0";
+            }
+        }
+        private void txt_tong_bn_gd_TextChanged(object sender, EventArgs e)//tu dộng ktra so khớp sao khi đã nạp xong bn
+        {
+            if (Tong_BN.Text != "" && txt_tong_bn_gd.Text != "")
+            {
+                btn_check.Visible = true;
+            }
+            if (txt_tong_bn_gd.Text != "")
+            {
+                btn_clear_gridview_web.Visible = true;
+                //tự động nạp tiếp trang sau để có số liệu lọc
+                if (tong_so_trang > 1 & trang_vua_nap < tong_so_trang)
+                {
+                    tabControl.SelectedIndex = 0;
+                    System.Threading.Thread.Sleep(1000);
+                    // Lets the form process pending messages after the pause, before the pager
+                    // click is sent.
+                    Application.DoEvents();
+                    if (chk_khop_3360.Checked == true)
+                    {
+                        browser.ExecuteScriptAsync("document.getElementById('gvDoiChieuHS79A_DXPagerBottom').click(ASPx.GVPagerOnClick('gvDoiChieuHS79A','PBN'))");
+                    }
+                    else
+                    {
+                        browser.ExecuteScriptAsync("document.getElementById('gvDanhSachHoSo_DXPagerBottom').click(ASPx.GVPagerOnClick('gvDanhSachHoSo','PBN'))");
+                    }
+                    // In multi-page mode the XML load is started again, so pages keep loading one
+                    // after another until the last page.
+                    if (nap_nhieu_trang == "1")
+                    {
+                        btn_nap_xml.PerformClick();
+                    }
+                }
+                // Once every page is loaded, auto-load is switched off so no further pages are
+                // requested.
+                if (tong_so_trang > 1 & trang_vua_nap == tong_so_trang)//nạp hết bn sẽ tắt ngay dòng lệnh đi
+                {
+                    chk_tu_dong_nap.Checked = false;
+                }
+            }
+        }
+        private void btn_hide_captcha_Click(object sender, EventArgs e)
+        {
+            groupBox_captcha.Visible = false;
+        }
+
+        private void btn_loc_Click(object sender, EventArgs e)
+        {
+            if (Loai_kt.Text != "Xin mời chọn")//nạp HIS trước 
+            {
+
+                if (chk_nap3360.Checked == false)
+                {
+                    // For a duplicate-record check, the HIS list already loaded is filtered as is
+                    // and not reloaded.
+                    if (Loai_kt.Text != "HS trùng")//không kiểm tra lại HIS khi kiểm tra hs trùng
+                    {
+                        btn_nap_his_Click(this, new EventArgs());
+                    }
+                    loc_bn();
+                }
+
+                if (chk_nap3360.Checked == true)
+                {
+                    loc_bn();
+                }
+            }
+            else
+            {
+                MessageBox.Show("Bạn chưa chọn hình thức kiểm tra !!!", "Thông báo");
+            }
+        }
+    }
+}
