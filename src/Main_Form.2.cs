@@ -10,14 +10,11 @@ using System.Threading;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using HtmlAgilityPack;
-using Tesseract;
 using LoadConfig;
 using Spire.Xls;
 using System.Data.SqlClient;
 using CefSharp;
 using CefSharp.WinForms;
-using CefSharp.Handler;
-using CefSharp.DevTools;
 
 
 namespace Cong_GDBHYT

@@ -614,6 +614,75 @@ namespace Cong_GDBHYT
             }
         }
 
+        private void btn_dang_nhap_Click(object sender, EventArgs e)
+        {
+            Set_ACC();
+        }
+
+        /// <summary>
+        /// The base64 data of the Captcha_IMG picture in the browser's page, "" when the page has none.
+        /// </summary>
+        public string get_captcha_base64()
+        {
+            var doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(browser.GetBrowser().MainFrame.GetSourceAsync().Result);
+            string src = doc.GetElementbyId("Captcha_IMG")?.GetAttributeValue("src", "") ?? "";
+            int vi_tri = src.IndexOf("base64,");
+            return vi_tri == -1 ? "" : src.Substring(vi_tri + 7);
+        }
+
+        private void txt_capcha_base64_TextChanged(object sender, EventArgs e)
+        {
+            // Data that is not a picture leaves the box empty.
+            try
+            {
+                pictureBox1.Image = System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(txt_capcha_base64.Text)));
+            }
+            catch
+            {
+                pictureBox1.Image = null;
+            }
+        }
+
+        private void button_refresh_Click(object sender, EventArgs e)
+        {
+            txt_capcha_base64.Text = get_captcha_base64();
+        }
+
+        private void richTextBox_Captcha_MouseClick(object sender, MouseEventArgs e)
+        {
+            // The typed captcha is selected, so that the next one typed replaces it.
+            richTextBox_Captcha.SelectAll();
+        }
+
+        private void cbo_ds_cskcb_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void label36_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label38_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label39_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void label40_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lbl_id_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txt_url_add_TextChanged(object sender, EventArgs e)
+        {
+        }
+
         private void btn_nap_xml_Click(object sender, EventArgs e)
         {
             if(ModifierKeys == Keys.Control)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using CefSharp.WinForms;
 using CefSharp;
 using System.Threading;
@@ -7,6 +9,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Net;
 using System.Data.SqlClient;
+using Spire.Xls;
 
 namespace Cong_GDBHYT
 {
@@ -414,6 +417,11 @@ namespace Cong_GDBHYT
             groupBox_captcha.Visible = false;
         }
 
+        private void btn_groupBox_checkin_hide_Click(object sender, EventArgs e)
+        {
+            groupBox_checkin.Visible = false;
+        }
+
         private void btn_loc_Click(object sender, EventArgs e)
         {
             if (Loai_kt.Text != "Xin mời chọn")//nạp HIS trước 
@@ -423,7 +431,7 @@ namespace Cong_GDBHYT
                 {
                     // For a duplicate-record check, the HIS list already loaded is filtered as is
                     // and not reloaded.
-                    if (Loai_kt.Text != "HS trùng")//không kiểm tra lại HIS khi kiểm tra hs trùng
+                    if (Loai_kt.Text != "HS gửi nhiều lần")//không kiểm tra lại HIS khi kiểm tra hs trùng
                     {
                         btn_nap_his_Click(this, new EventArgs());
                     }
@@ -438,6 +446,249 @@ namespace Cong_GDBHYT
             else
             {
                 MessageBox.Show("Bạn chưa chọn hình thức kiểm tra !!!", "Thông báo");
+            }
+        }
+
+        /// <summary>
+        /// Checks the HIS list against the portal list by the kind chosen in Loai_kt and leaves in
+        /// the grids only the records that the check finds, so that Copy DSBN copies those to send
+        /// again. "XML gửi thừa" and "HS gửi nhiều lần" filter the portal list, the others the HIS
+        /// list.
+        /// </summary>
+        public void loc_bn()
+        {
+            try
+            {
+                DataGridView grid = GridView_HIS;
+                if (Loai_kt.Text == "XML gửi thừa" || Loai_kt.Text == "HS gửi nhiều lần")
+                {
+                    grid = GridView_Web;
+                }
+                List<DataGridViewRow> dong_bo = new List<DataGridViewRow>();
+                for (int i = 0; i < grid.RowCount - 1; i++)
+                {
+                    lbl_kiem_tra_hs.Text = "Đang kiểm tra hồ sơ thứ " + (i + 1);
+                    lbl_kiem_tra_hs.Refresh();
+                    if (!kiem_tra_dong(grid.Rows[i]))
+                    {
+                        dong_bo.Add(grid.Rows[i]);
+                    }
+                }
+                foreach (DataGridViewRow dong in dong_bo)
+                {
+                    grid.Rows.Remove(dong);
+                }
+                if (Loai_kt.Text == "HS gửi nhiều lần")
+                {
+                    lbl_kt_trung_noi.Text = (GridView_Web.RowCount - 1).ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Lỗi");
+            }
+            tongcp();
+            tongcp_cong();
+        }
+
+        /// <summary>
+        /// Whether the check in Loai_kt finds the record. A record is matched by its patient code:
+        /// the HIS mabn against the portal's Mã BN, which Nap_xml_ra_table_bn puts in the web grid's
+        /// second column (trangthaiky).
+        /// </summary>
+        private bool kiem_tra_dong(DataGridViewRow dong)
+        {
+            if (Loai_kt.Text == "XML gửi thừa")
+            {
+                return tim_dong(GridView_HIS, "mabn", Convert.ToString(dong.Cells["trangthaiky"].Value)) == null;
+            }
+            if (Loai_kt.Text == "HS gửi nhiều lần")
+            {
+                return GridView_Web.Rows.Cast<DataGridViewRow>().Count(d => !d.IsNewRow && Convert.ToString(d.Cells["trangthaiky"].Value) == Convert.ToString(dong.Cells["trangthaiky"].Value)) > 1;
+            }
+            DataGridViewRow web = tim_dong(GridView_Web, "trangthaiky", Convert.ToString(dong.Cells["mabn"].Value));
+            if (Loai_kt.Text == "XML gửi thiếu" || web == null)
+            {
+                return web == null && Loai_kt.Text == "XML gửi thiếu";
+            }
+            switch (Loai_kt.Text)
+            {
+                case "XML lệch ngày vào":
+                    return DateTime.Parse(dong.Cells["NGAY_VAO"].Value.ToString()).Date != DateTime.Parse(web.Cells["ngayvao"].Value.ToString()).Date;
+                case "Kiểm tra lệch tổng tiền":
+                    return double.Parse(dong.Cells["T_TONGCHI"].Value.ToString()) != double.Parse(web.Cells["tongchi1"].Value.ToString());
+                case "Kiểm tra lệch tiền BHTT":
+                    return double.Parse(dong.Cells["T_BHTT"].Value.ToString()) != double.Parse(web.Cells["baohiemtt"].Value.ToString());
+                case "Kiểm tra lệch tiền BNTT":
+                    return double.Parse(dong.Cells["T_BNTT"].Value.ToString()) != double.Parse(web.Cells["benhnhantt"].Value.ToString());
+                case "Kiểm tra lệch mã bệnh":
+                    return !web.Cells["chandoan1"].Value.ToString().Contains(ma_benh_chinh(dong.Cells["MA_BN"].Value.ToString()));
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The main diagnosis of a visit in the HIS: chandoanravien joined to ravien by marv with
+        /// benhchinh = 1, as nap_bn joins them.
+        /// </summary>
+        private string ma_benh_chinh(string makcb)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString_HIS))
+            {
+                conn.Open();
+                SqlCommand cmd = new SqlCommand("SELECT cdrv.mabenh FROM chandoanravien cdrv JOIN ravien rv on cdrv.marv = rv.marv WHERE rv.makcb = @makcb AND cdrv.benhchinh = 1", conn);
+                cmd.Parameters.AddWithValue("@makcb", makcb);
+                SqlDataReader reader = cmd.ExecuteReader();
+                return reader.Read() ? reader["mabenh"].ToString() : "";
+            }
+        }
+
+        private static DataGridViewRow tim_dong(DataGridView grid, string cot, string ma)
+        {
+            foreach (DataGridViewRow dong in grid.Rows)
+            {
+                if (!dong.IsNewRow && Convert.ToString(dong.Cells[cot].Value) == ma)
+                {
+                    return dong;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Selects the record and scrolls its grid to it; nothing happens when there is none.
+        /// </summary>
+        private static void chon_dong(DataGridView grid, DataGridViewRow dong)
+        {
+            if (dong != null)
+            {
+                grid.ClearSelection();
+                dong.Selected = true;
+                grid.FirstDisplayedScrollingRowIndex = dong.Index;
+            }
+        }
+
+        private void GridView_HIS_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            chon_dong(GridView_Web, tim_dong(GridView_Web, "trangthaiky", Convert.ToString(GridView_HIS.Rows[e.RowIndex].Cells["mabn"].Value)));
+        }
+
+        private void GridView_Web_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            chon_dong(GridView_HIS, tim_dong(GridView_HIS, "mabn", Convert.ToString(GridView_Web.Rows[e.RowIndex].Cells["trangthaiky"].Value)));
+        }
+
+        /// <summary>
+        /// Saves the rows and columns that GridView_HIS shows to an .xlsx file that the user picks.
+        /// </summary>
+        private void btn_xuat_excel_ds_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Title = "Save file";
+            saveFileDialog.Filter = "Excel files (*.xlsx)|*.xlsx";
+            saveFileDialog.FileName = "DSBN.xlsx";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    List<DataGridViewColumn> cot_hien = GridView_HIS.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                    DataTable dt = new DataTable();
+                    foreach (DataGridViewColumn cot in cot_hien)
+                    {
+                        dt.Columns.Add(cot.HeaderText);
+                    }
+                    foreach (DataGridViewRow dong in GridView_HIS.Rows)
+                    {
+                        if (!dong.IsNewRow)
+                        {
+                            dt.Rows.Add(cot_hien.Select(c => (object)Convert.ToString(dong.Cells[c.Index].Value)).ToArray());
+                        }
+                    }
+                    Workbook workbook = new Workbook();
+                    Worksheet sheet = workbook.Worksheets[0];
+                    sheet.InsertDataTable(dt, true, 1, 1);
+                    workbook.SaveToFile(saveFileDialog.FileName);
+                    MessageBox.Show("Đã xuất " + dt.Rows.Count + " bệnh nhân ra file " + saveFileDialog.FileName, "Thông báo");
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Lỗi: " + ex.Message, "Lỗi xuất Excel");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Looks the Mã KCB up in the HIS's dangky and fills the check-in box with the patient.
+        /// </summary>
+        private void btn_tim_bn_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(connectionString_HIS))
+                {
+                    conn.Open();
+                    SqlCommand cmd = new SqlCommand("SELECT mabn, mathe+maql+matinh+maquan+madonvi+thutu mathebhyt, hoten, namsinh FROM dangky WHERE makcb = @makcb", conn);
+                    cmd.Parameters.AddWithValue("@makcb", txt_makcb.Text.Trim());
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.Read())
+                    {
+                        txt_mabn.Text = reader["mabn"].ToString();
+                        txt_so_the.Text = reader["mathebhyt"].ToString();
+                        txt_hoten.Text = reader["hoten"].ToString();
+                        txt_namsinh.Text = reader["namsinh"].ToString();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Không tìm thấy bệnh nhân có mã KCB " + txt_makcb.Text, "Thông báo");
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Lỗi: " + ex.Message, "Có lỗi xảy ra");
+            }
+        }
+
+        /// <summary>
+        /// Writes the login settings that load_setting reads back into CAUHINH under the same
+        /// names, adding a row that is missing.
+        /// </summary>
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            string[,] ds_cau_hinh =
+            {
+                { "SERVER_HIS", txt_server_his.Text },
+                { "USERNAME_HIS", txt_username_his.Text },
+                { "PASSWORD_HIS", txt_password_his.Text },
+                { "DATA_HIS", cbo_data_his.Text },
+                { "phien_ban_HIS", cbo_phien_ban_his.Text },
+                { "ten_dang_nhap_cong", txt_username_gdbh.Text },
+                { "mat_khau_dang_nhap_cong", txt_password_gdbh.Text },
+            };
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(connectionString_130))
+                {
+                    conn.Open();
+                    for (int i = 0; i < ds_cau_hinh.GetLength(0); i++)
+                    {
+                        SqlCommand cmd = new SqlCommand("UPDATE CAUHINH SET cau_hinh = @cau_hinh WHERE ten_cau_hinh = @ten_cau_hinh", conn);
+                        cmd.Parameters.AddWithValue("@ten_cau_hinh", ds_cau_hinh[i, 0]);
+                        cmd.Parameters.AddWithValue("@cau_hinh", ds_cau_hinh[i, 1]);
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            cmd = new SqlCommand("INSERT INTO CAUHINH (ten_cau_hinh, cau_hinh) VALUES (@ten_cau_hinh, @cau_hinh)", conn);
+                            cmd.Parameters.AddWithValue("@ten_cau_hinh", ds_cau_hinh[i, 0]);
+                            cmd.Parameters.AddWithValue("@cau_hinh", ds_cau_hinh[i, 1]);
+                            cmd.ExecuteNonQuery();
+                        }
+                    }
+                }
+                MessageBox.Show("Đã cập nhật thông tin đăng nhập", "Thông báo");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("connectionString=" + connectionString_130 + "\r\n" + ex.Message, "Có lỗi xảy ra");
             }
         }
     }

@@ -585,7 +585,7 @@ namespace Cong_GDBHYT
             tabPage_Doi_chieu.Padding = new System.Windows.Forms.Padding(3);
             tabPage_Doi_chieu.Size = new System.Drawing.Size(1332, 511);
             tabPage_Doi_chieu.TabIndex = 1;
-            tabPage_Doi_chieu.Text = "Đỗi chiếu";
+            tabPage_Doi_chieu.Text = "Đối chiếu";
             tabPage_Doi_chieu.UseVisualStyleBackColor = true;
             // 
             // tableLayoutPanel1

@@ -17,7 +17,6 @@ using System.Text;
 using System.Data.OleDb;
 using Spire.Xls;
 using CefSharp.Example.Handlers;
-using Spire.Xls.Core.Spreadsheet;
 using LoadConfig;
 using System.Threading;
 
@@ -392,8 +391,8 @@ namespace Cong_GDBHYT
                 // starts at 1.
                 chuoi_id += rs_id2[1] + "^";
             }
-            // This loop only advances the progress bar and shows each id in lbl_id; it sends no
-            // delete request to the portal.
+            // This loop advances the progress bar, shows each id in lbl_id and sends that record's
+            // own Xoa(id) call to the portal.
             for (int i = 1; i <= Tong_so_hs; i++)
             {
                 progressBar1.PerformStep();
@@ -405,6 +404,7 @@ namespace Cong_GDBHYT
                 // string begins with a "^".
                 var hs_id = chuoi_id.Split('^');
                 lbl_id.Text = hs_id[i];
+                browser.ExecuteScriptAsync("Xoa(" + hs_id[i] + ")");
                 Thread.Sleep(100);
                 // DoEvents lets the progress bar and label repaint between steps, since this loop
                 // runs on the UI thread.
