@@ -440,8 +440,8 @@ namespace Cong_GDBHYT
                         GridView_Web.ResumeLayout();
 
                         // Cập nhật thời gian
-                        ngay_tt_tu.Text = minTime.ToString("yyyy-MM-dd");
-                        ngay_tt_den.Text = maxTime.ToString("yyyy-MM-dd");
+                        ngay_tt_tu.Value = minTime.Date;
+                        ngay_tt_den.Value = maxTime.Date;
 
                         tongcp_cong();
                     }
