@@ -190,7 +190,7 @@ namespace Cong_GDBHYT
         {
             if (GridView_HIS.SelectedRows.Count > 0)
             {
-                GridView_HIS.Rows.RemoveAt(GridView_HIS.SelectedRows[0].Index);
+                ((DataRowView)GridView_HIS.SelectedRows[0].DataBoundItem).Row.Delete();
                 tongcp();
             }
         }
@@ -476,7 +476,14 @@ namespace Cong_GDBHYT
                 }
                 foreach (DataGridViewRow dong in dong_bo)
                 {
-                    grid.Rows.Remove(dong);
+                    if (dong.DataBoundItem is DataRowView dong_du_lieu)
+                    {
+                        dong_du_lieu.Row.Delete();
+                    }
+                    else
+                    {
+                        grid.Rows.Remove(dong);
+                    }
                 }
                 if (Loai_kt.Text == "HS gửi nhiều lần")
                 {

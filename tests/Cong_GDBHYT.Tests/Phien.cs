@@ -32,7 +32,9 @@ namespace Cong_GDBHYT.Tests
 
         public Phien(Action<Phien> chuan_bi = null)
         {
-            Directory.CreateDirectory(ThuMuc);
+            // Mono's file dialogs open on $HOME/Desktop and refuse to work when it is missing.
+            Directory.CreateDirectory(Path.Combine(ThuMuc, "Desktop"));
+            Environment.SetEnvironmentVariable("HOME", ThuMuc);
             Environment.CurrentDirectory = ThuMuc;
             Environment.SetEnvironmentVariable("SQLSERVER_DATA", ThuMuc);
             Environment.SetEnvironmentVariable("BROWSER_PAGES", Path.Combine(Goc, "stubs", "portal"));
@@ -119,33 +121,47 @@ namespace Cong_GDBHYT.Tests
             }
         }
 
+        /// <summary>
+        /// Answers each message box once, then presses Open (or Cancel) on a file dialog with no
+        /// message box over it, after this tick, so that a box it opens is answered too.
+        /// </summary>
         private void tra_loi(object sender, EventArgs e)
         {
-            foreach (Form hop in Application.OpenForms.Cast<Form>().ToList())
+            List<Form> hop_mo = Application.OpenForms.Cast<Form>().Where(h => h != Form && h.Visible).ToList();
+            foreach (Form hop in hop_mo)
             {
-                if (hop == Form || !hop.Visible || !da_tra_loi.Add(hop))
-                {
-                    continue;
-                }
                 FieldInfo noi_dung = hop.GetType().GetField("msgbox_text", rieng);
-                if (noi_dung != null)
+                if (noi_dung != null && da_tra_loi.Add(hop))
                 {
                     HopThoai.Add(hop.Text + ": " + noi_dung.GetValue(hop));
                     string nut = hop.GetType().GetField("msgbox_buttons", rieng).GetValue(hop).ToString();
                     hop.DialogResult = TraLoi.Count > 0 ? TraLoi.Dequeue() : nut.StartsWith("YesNo") ? DialogResult.Yes : DialogResult.OK;
                 }
-                else if (hop.GetType().GetField("owner", rieng)?.GetValue(hop) is FileDialog chon_tep)
+            }
+            if (hop_mo.Any(h => h.GetType().GetField("msgbox_text", rieng) != null))
+            {
+                return;
+            }
+            foreach (Form hop in hop_mo)
+            {
+                if (hop.GetType().GetField("owner", rieng)?.GetValue(hop) is FileDialog chon_tep)
                 {
-                    HopThoai.Add(chon_tep.Title);
-                    if (TepChon == null)
+                    if (da_tra_loi.Add(hop))
                     {
-                        ((Button)typeof(FileDialog).GetField("cancelButton", rieng).GetValue(chon_tep)).PerformClick();
+                        HopThoai.Add(chon_tep.Title);
                     }
-                    else
+                    string ten = TepChon;
+                    Form.BeginInvoke((Action)(() =>
                     {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", rieng).GetValue(chon_tep)).Text = TepChon;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", rieng).GetValue(chon_tep)).PerformClick();
-                    }
+                        if (hop.Visible && ten != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", rieng).GetValue(chon_tep)).Text = ten;
+                        }
+                        if (hop.Visible)
+                        {
+                            typeof(FileDialog).GetMethod(ten == null ? "OnClickCancelButton" : "OnClickOpenSaveButton", rieng).Invoke(chon_tep, new object[] { null, EventArgs.Empty });
+                        }
+                    }));
                 }
             }
         }
