@@ -61,7 +61,7 @@ namespace Cong_GDBHYT.Tests
                 Assert.Equal(bn(2, 4, 6, 8, 10, 12, 14, 16, 18, 20), sap_xep(p, "mabn"));
                 p.F<ComboBox>("khoa_tt").Text = "Nội";
                 nap(p, 10, 12);
-                Assert.Equal(bn(21, 23, 25), sap_xep(p, "mabn"));
+                Assert.Equal(bn(21, 23, 25, 901), sap_xep(p, "mabn"));
             }
         }
 

@@ -99,16 +99,16 @@ namespace Cong_GDBHYT.Tests
 
         /// <summary>
         /// The HIS database (HIS_BV) from stubs/his.sql with the patients of the portal pages:
-        /// BN001 to BN025 as the HIS holds them (the portal differs on BN021 to BN025), and BN900,
-        /// whom the portal lacks.
+        /// BN001 to BN025 as the HIS holds them (the portal differs on BN021 to BN025), and BN900
+        /// and BN901, whom the portal lacks.
         /// </summary>
         public void HIS()
         {
             Sql("HIS_BV", File.ReadAllText(Path.Combine(Goc, "stubs", "his.sql")) + "INSERT INTO dmkk VALUES ('K01', 'Khoa Nội'); INSERT INTO dmkk VALUES ('K02', 'Khoa Ngoại');");
-            int[] ngay_sau = { 10, 10, 11, 10, 12, 12 };
-            for (int i = 1; i <= 26; i++)
+            int[] ngay_sau = { 10, 10, 11, 10, 12, 12, 12 };
+            for (int i = 1; i <= 27; i++)
             {
-                string ma = i == 26 ? "900" : i.ToString("000");
+                string ma = i > 25 ? (874 + i).ToString() : i.ToString("000");
                 string ngay = "2024-03-" + (i <= 20 ? 1 + (i - 1) % 5 : ngay_sau[i - 21]).ToString("00");
                 int tong = 100000 + 10000 * i, bhtt = tong * 8 / 10;
                 Sql("HIS_BV", "INSERT INTO dangky VALUES (@p0, @p1, @p2, @p3, 'HC', '4', '79', '79', '000', @p4, 1, @p5, @p6, @p6, @p7);"
