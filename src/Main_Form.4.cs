@@ -514,9 +514,13 @@ namespace Cong_GDBHYT
                 return GridView_Web.Rows.Cast<DataGridViewRow>().Count(d => !d.IsNewRow && Convert.ToString(d.Cells["trangthaiky"].Value) == Convert.ToString(dong.Cells["trangthaiky"].Value)) > 1;
             }
             DataGridViewRow web = tim_dong(GridView_Web, "trangthaiky", Convert.ToString(dong.Cells["mabn"].Value));
-            if (Loai_kt.Text == "XML gửi thiếu" || web == null)
+            if (Loai_kt.Text == "XML gửi thiếu")
             {
-                return web == null && Loai_kt.Text == "XML gửi thiếu";
+                return web == null;
+            }
+            if (web == null)
+            {
+                return false;
             }
             switch (Loai_kt.Text)
             {
