@@ -8,8 +8,6 @@ namespace Cong_GDBHYT
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Main_Form());
         }
     }
