@@ -683,16 +683,11 @@ namespace Cong_GDBHYT
                     conn.Open();
                     for (int i = 0; i < ds_cau_hinh.GetLength(0); i++)
                     {
-                        SqlCommand cmd = new SqlCommand("UPDATE CAUHINH SET cau_hinh = @cau_hinh WHERE ten_cau_hinh = @ten_cau_hinh", conn);
+                        SqlCommand cmd = new SqlCommand("UPDATE CAUHINH SET cau_hinh = @cau_hinh WHERE ten_cau_hinh = @ten_cau_hinh "
+                            + "INSERT INTO CAUHINH (ten_cau_hinh, cau_hinh) SELECT @ten_cau_hinh, @cau_hinh WHERE NOT EXISTS (SELECT 1 FROM CAUHINH WHERE ten_cau_hinh = @ten_cau_hinh)", conn);
                         cmd.Parameters.AddWithValue("@ten_cau_hinh", ds_cau_hinh[i, 0]);
                         cmd.Parameters.AddWithValue("@cau_hinh", ds_cau_hinh[i, 1]);
-                        if (cmd.ExecuteNonQuery() == 0)
-                        {
-                            cmd = new SqlCommand("INSERT INTO CAUHINH (ten_cau_hinh, cau_hinh) VALUES (@ten_cau_hinh, @cau_hinh)", conn);
-                            cmd.Parameters.AddWithValue("@ten_cau_hinh", ds_cau_hinh[i, 0]);
-                            cmd.Parameters.AddWithValue("@cau_hinh", ds_cau_hinh[i, 1]);
-                            cmd.ExecuteNonQuery();
-                        }
+                        cmd.ExecuteNonQuery();
                     }
                 }
                 MessageBox.Show("Đã cập nhật thông tin đăng nhập", "Thông báo");
