@@ -32,9 +32,10 @@ namespace Cong_GDBHYT.Tests
 
         public Phien(Action<Phien> chuan_bi = null)
         {
-            // Mono's file dialogs open on $HOME/Desktop and refuse to work when it is missing.
+            // Mono's file dialogs open on the Desktop folder and refuse to work when it is missing.
+            // Mono reads HOME once, at the start, but XDG_DESKTOP_DIR at each call.
             Directory.CreateDirectory(Path.Combine(ThuMuc, "Desktop"));
-            Environment.SetEnvironmentVariable("HOME", ThuMuc);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(ThuMuc, "Desktop"));
             Environment.CurrentDirectory = ThuMuc;
             Environment.SetEnvironmentVariable("SQLSERVER_DATA", ThuMuc);
             Environment.SetEnvironmentVariable("BROWSER_PAGES", Path.Combine(Goc, "stubs", "portal"));
