@@ -145,8 +145,8 @@ namespace Cong_GDBHYT
             string cd = "";
             string cd_1 = "";
             string cd_nt = " WHERE ";
-            string cd_nt_new = " LEFT JOIN ravien b5 on b5.makcb = b1.makcb WHERE b5.makcb is null and ";
-            string cd_nt_new_1 = " JOIN ravien b5 on b5.makcb = b1.makcb where ";
+            string cd_nt_new = " LEFT JOIN ravien b5 on b5.makcb = dk.makcb WHERE b5.makcb is null and ";
+            string cd_nt_new_1 = " JOIN ravien b5 on b5.makcb = dk.makcb where ";
 
 
             // For version 3.0 the inpatient choice keeps only records that have a ravien row, and

@@ -48,6 +48,23 @@ namespace Cong_GDBHYT.Tests
         }
 
         [Fact]
+        public void nap_dsbn_his_30_noi_tru_co_ra_vien_ngoai_tru_khong()
+        {
+            using (var p = mo("3.0", x => x.Sql("HIS_BV", "DELETE FROM ravien WHERE makcb IN ('KCB002', 'KCB004')")))
+            {
+                p.F<ComboBox>("cbo_dang_dt").Text = "Ngoại trú";
+                nap(p, 1, 5);
+                Assert.Equal(bn(2, 4), sap_xep(p, "mabn"));
+                Assert.Equal("260.000,00", p.F<TextBox>("tongtien").Text);
+                p.F<ComboBox>("cbo_dang_dt").Text = "Nội trú";
+                nap(p, 1, 5);
+                Assert.Equal(bn(Enumerable.Range(1, 20).Except(new[] { 2, 4 }).ToArray()), sap_xep(p, "mabn"));
+                Assert.Equal("18", p.F<TextBox>("Tong_BN").Text);
+                Assert.Equal("3.840.000,00", p.F<TextBox>("tongtien").Text);
+            }
+        }
+
+        [Fact]
         public void nap_dsbn_mot_khoa_hoac_tat_ca_khoa()
         {
             using (var p = mo())
