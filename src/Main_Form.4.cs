@@ -169,7 +169,7 @@ namespace Cong_GDBHYT
                 // patients. The loop runs backwards and prepends each ID, so the string keeps grid
                 // order with a ';' after every ID.
                 int n = GridView_HIS.RowCount - 1;
-                if (n > 1)
+                if (n > 0)
                 {
                     string chuoi_ma_bn = "";
                     for (int i = n - 1; i >= 0; i--)//n-1 bỏ qua dòng cuối cùng

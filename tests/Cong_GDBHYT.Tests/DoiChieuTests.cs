@@ -62,16 +62,17 @@ namespace Cong_GDBHYT.Tests
         }
 
         [Fact]
-        public void copy_dsbn_sau_khi_loc_chep_ma_ho_so_lech()
+        public void copy_dsbn_sau_khi_loc_chep_ca_mot_ho_so_lech()
         {
             using (var p = hai_danh_sach())
             {
+                p.Sql("HIS_BV", "DELETE FROM dangky WHERE makcb = 'KCB901'");
                 khoang_ngay(p, 1, 12);
                 p.F<ComboBox>("Loai_kt").Text = "XML gửi thiếu";
                 p.Bam("btn_loc_Click");
                 p.Bam("btn_copy_Click");
-                Assert.Equal(string.Join("", p.Cot("GridView_HIS", "MA_BN").Select(m => m + ";")), Clipboard.GetText());
-                Assert.Equal(new[] { "KCB900", "KCB901" }, p.Cot("GridView_HIS", "MA_BN").OrderBy(m => m));
+                Assert.Equal("KCB900;", Clipboard.GetText());
+                Assert.Equal("THÔNG BÁO: Đã copy danh sách 1 bệnh nhân. Bạn hãy Paste vào HIS và xuất lại", p.HopThoai.Last());
             }
         }
 
