@@ -79,7 +79,7 @@ namespace Cong_GDBHYT
                     }
                     // With fewer than two items the loop never runs and kiem_khoa stays empty, so
                     // no department filter is applied.
-                    kiem_khoa = "and b4.tenkk in " + ma_khoa;
+                    kiem_khoa = "and tenkk in " + ma_khoa;
                 }
             }
             else if(khoa_tt.Text == "")
@@ -131,13 +131,13 @@ namespace Cong_GDBHYT
             // From here connectionString points at the HIS database for reading. The report-table
             // connection is kept in connectionString_130 and in conn.
             connectionString = String.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", txt_server_his.Text, cbo_data_his.Text, txt_username_his.Text, txt_password_his.Text);
-            string dong1_cd = "SELECT ROW_NUMBER() OVER (order by dk.makcb) AS [stt_his],dk.makcb,dk.mathe+dk.maql+dk.matinh+dk.maquan+dk.madonvi+dk.thutu mathebhyt,dk.mabn,dk.hoten ,ISNULL(rv.gio,ngaytt) ngaytt,tongsautru ,bhtt, tenkk " + hien_thi_mabenh;
+            string dong1_cd = "SELECT ROW_NUMBER() OVER (order by dk.makcb) AS [stt_his],dk.makcb,dk.mathe+dk.maql+dk.matinh+dk.maquan+dk.madonvi+dk.thutu mathebhyt,dk.mabn,dk.hoten ,dk.gio ngaydk,ISNULL(rv.gio,ngaytt) ngaytt,tongsautru ,bhtt, tenkk 'Tên khoa' " + hien_thi_mabenh;
             string dong2_cd = "FROM dangky dk JOIN thanhtoanrv b2 on b2.makcb = dk.makcb JOIN dmkk b4 on b4.makk = b2.makk FULL JOIN ravien rv on rv.makcb=dk.makcb " + join_rv;
             string dong3_cd = "WHERE ISNULL(rv.gio,ngaytt)  > '" + dateString_tu + " 00:00:00' AND ISNULL(rv.gio,ngaytt)  < '" + dateString_den + " 00:00:00' " + kiem_khoa + " and dk.madt = 1 and b2.datt = 1 ";
             string check_bh_1 = batdau + dong1_cd + dong2_cd + dong3_cd;
 
 
-            string dong1_ndt = "SELECT ROW_NUMBER() OVER (order by b1.makcb) AS [stt_his],b1.makcb,b1.mathe+b1.maql+b1.matinh+b1.maquan+b1.madonvi+b1.thutu mathebhyt,b1.mabn,b1.hoten , gio ngaytt,'' tongsautru ,'' bhtt ";
+            string dong1_ndt = "SELECT ROW_NUMBER() OVER (order by b1.makcb) AS [stt_his],b1.makcb,b1.mathe+b1.maql+b1.matinh+b1.maquan+b1.madonvi+b1.thutu mathebhyt,b1.mabn,b1.hoten , gio ngaydk, gio ngaytt,'' tongsautru ,'' bhtt, '' 'Tên khoa' ";
             string dong2_ndt = "FROM dangky b1 ";
             string dong3_ndt = "WHERE gio > '" + dateString_tu + " 00:00:00' and gio < '" + dateString_den + " 00:00:00'  AND b1.madt = 1";
             string check_bh_ndt = batdau + dong1_ndt + dong2_ndt + dong3_ndt;
@@ -267,7 +267,7 @@ namespace Cong_GDBHYT
                                     string tongsautru = row_1["tongsautru"].ToString();
                                     string bhtt = row_1["bhtt"].ToString();
                                     string tenkhoa = row_1["Tên khoa"].ToString();
-                                    string query_test = "INSERT INTO baocao_his (makcb, mathebhyt, mabn,hoten, ngaydk, ngaytt, tongsautru, bhtt, tenkhoa) VALUES ('" + sql_text(makcb) + "','" + sql_text(mathebhyt) + "','" + sql_text(mabn) + "',N'" + hoten + "','" + sql_text(ngaydk) + "','" + sql_text(ngaytt) + "','" + sql_text(tongsautru) + "','" + sql_text(bhtt) + "',N'" + sql_text(tenkhoa) + "')";
+                                    string query_test = "INSERT INTO baocao_his (MA_BN, MA_THE, mabn,HO_TEN, NGAY_VAO, NGAY_RA, T_TONGCHI, T_BHTT, MA_KHOA) VALUES ('" + sql_text(makcb) + "','" + sql_text(mathebhyt) + "','" + sql_text(mabn) + "',N'" + hoten + "','" + sql_text(ngaydk) + "','" + sql_text(ngaytt) + "','" + sql_text(tongsautru) + "','" + sql_text(bhtt) + "',N'" + sql_text(tenkhoa) + "')";
                                     // Rows without makcb are dropped rather than inserted.
                                     if (makcb != "")
                                     {

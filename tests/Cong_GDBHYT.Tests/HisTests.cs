@@ -65,6 +65,33 @@ namespace Cong_GDBHYT.Tests
         }
 
         [Fact]
+        public void nap_dsbn_his_30_theo_ngay_dkrv_ngay_dang_ky_va_ra_vien_noi_tru()
+        {
+            using (var p = mo("3.0", x => x.Sql("HIS_BV", "INSERT INTO raviennt VALUES ('RVNT25', 'KCB025', '2024-03-11 00:00:00', '2024-03-11 15:00:00')")))
+            {
+                p.F<ComboBox>("cbo_kieu_ngay").Text = "Ngày ĐKRV";
+                nap(p, 1, 5);
+                Assert.Equal(bn(Enumerable.Range(1, 20).ToArray()), sap_xep(p, "mabn"));
+                int dong = p.Cot("GridView_HIS", "mabn").IndexOf("BN007");
+                Assert.StartsWith("02/03/2024 8:07", p.O("GridView_HIS", dong, "NGAY_VAO"));
+                Assert.Equal("Khoa Nội", p.O("GridView_HIS", dong, "MA_KHOA"));
+
+                p.F<ComboBox>("cbo_kieu_ngay").Text = "Ngày đăng ký";
+                nap(p, 10, 11);
+                Assert.Equal(bn(21, 22, 23, 24), sap_xep(p, "mabn"));
+                Assert.StartsWith("11/03/2024 8:23", p.O("GridView_HIS", p.Cot("GridView_HIS", "mabn").IndexOf("BN023"), "NGAY_VAO"));
+
+                p.F<ComboBox>("cbo_kieu_ngay").Text = "Ra viện Ng.trú";
+                nap(p, 10, 12);
+                Assert.Equal(bn(21, 22, 23, 24, 25), sap_xep(p, "mabn"));
+                dong = p.Cot("GridView_HIS", "mabn").IndexOf("BN025");
+                Assert.StartsWith("11/03/2024", p.O("GridView_HIS", dong, "NGAY_RA"));
+                Assert.Equal("350000", p.O("GridView_HIS", dong, "T_TONGCHI"));
+                Assert.Equal("5", p.F<TextBox>("Tong_BN").Text);
+            }
+        }
+
+        [Fact]
         public void nap_dsbn_mot_khoa_hoac_tat_ca_khoa()
         {
             using (var p = mo())
@@ -108,6 +135,10 @@ namespace Cong_GDBHYT.Tests
                 Assert.Equal("04/03/2024 08:09", p.O("GridView_HIS", dong, "NGAY_VAO"));
                 Assert.Equal("190000", p.O("GridView_HIS", dong, "T_TONGCHI"));
                 Assert.Equal("6", p.F<TextBox>("Tong_BN").Text);
+                p.F<ComboBox>("khoa_tt").Items.AddRange(new object[] { "Tất cả", "Khoa Ngoại" });
+                p.F<ComboBox>("khoa_tt").Text = "Tất cả";
+                nap(p, 1, 5);
+                Assert.Equal(bn(6, 12, 18), sap_xep(p, "mabn"));
             }
         }
 
