@@ -303,7 +303,7 @@ namespace Cong_GDBHYT
                     // For "Khác" the rows come from xml_3360 on the first connection. The two
                     // STUFF calls turn yyyyMMddHHmm into "yyyyMMdd HH:mm" so CONVERT can read it.
                     // Unlike the other queries, the end day is bounded inclusively at 23:59:59.
-                    qry_ngu = "SELECT ma_lk makcb,ma_the mathebhyt,ma_lk mabn,ho_ten hoten,ngay_vao ngaydk,ngay_ra ngaytt,t_tongchi tongsautru ,T_bhtt bhtt,ma_khoa N'Tên khoa' FROM xml_3360 WHERE convert(datetime, stuff(stuff(ngay_vao, 9, 0, ' '), 12, 0, ':')) >= '" + DateTime.Parse(this.ngay_tt_tu.Text).ToString("yyyy-MM-dd 00:00:00") + "' AND convert(datetime, stuff(stuff(ngay_ra, 9, 0, ' '), 12, 0, ':')) <= '" + DateTime.Parse(this.ngay_tt_den.Text).ToString("yyyy-MM-dd 23:59:59") + "'";
+                    qry_ngu = "SELECT ma_lk makcb,ma_the mathebhyt,ma_lk mabn,ho_ten hoten,ngay_vao ngaydk,ngay_ra ngaytt,t_tongchi tongsautru ,T_bhtt bhtt,ma_khoa N'Tên khoa' FROM xml_3360 WHERE convert(datetime, stuff(stuff(ngay_vao, 9, 0, ' '), 12, 0, ':')) >= '" + date_tu.ToString("yyyy-MM-dd 00:00:00") + "' AND convert(datetime, stuff(stuff(ngay_ra, 9, 0, ' '), 12, 0, ':')) <= '" + date_den.ToString("yyyy-MM-dd 23:59:59") + "'";
                     connectionString = connectionString_130;
                 }
                 

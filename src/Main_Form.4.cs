@@ -124,7 +124,7 @@ namespace Cong_GDBHYT
                     String chuoi_sql = "SELECT stt,ma_bn makcb, ma_the mathebhyt,ho_ten hoten, convert(datetime, stuff(stuff(ngay_vao, 9, 0, ' '), 12, 0, ':')) AS ngaydk,"
                     + "convert(datetime, stuff(stuff(ngay_ra, 9, 0, ' '), 12, 0, ':')) ngaytt, NGAY_TTOAN, "
                     + "t_tongchi tongsautru, t_bhtt bhtt,t_bntt bnphainopthem, Gioi_tinh,NGAY_SINH,GT_THE_TU,GT_THE_DEN,MA_DKBD "
-                    + "FROM DS_3360 WHERE CONVERT(float, ngay_vao) >= '" + DateTime.Parse(ngay_tt_tu.Text).ToString("yyyyMMdd0000") + "' AND  CONVERT(float, ngay_ra) <= '" + DateTime.Parse(ngay_tt_den.Text).ToString("yyyyMMdd2359") + "'";
+                    + "FROM DS_3360 WHERE CONVERT(float, ngay_vao) >= '" + DateTime.ParseExact(ngay_tt_tu.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("yyyyMMdd0000") + "' AND  CONVERT(float, ngay_ra) <= '" + DateTime.ParseExact(ngay_tt_den.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("yyyyMMdd2359") + "'";
                     txt_code.Text = chuoi_sql;
                     SqlDataAdapter da_cp = new SqlDataAdapter(chuoi_sql, conn_130);
                     DataTable dt_cp = new DataTable();

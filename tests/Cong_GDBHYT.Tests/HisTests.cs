@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MiniExcelLibs;
 using Xunit;
@@ -19,6 +21,21 @@ namespace Cong_GDBHYT.Tests
             p.F<DateTimePicker>("ngay_tt_tu").Value = new DateTime(2024, 3, tu);
             p.F<DateTimePicker>("ngay_tt_den").Value = new DateTime(2024, 3, den);
             p.Bam("btn_nap_his_Click");
+        }
+
+        /// <summary>The same load on a machine whose culture puts the month first.</summary>
+        static void nap_thang_truoc(Phien p, int tu, int den)
+        {
+            CultureInfo cu = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                nap(p, tu, den);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cu;
+            }
         }
 
         static string[] bn(params int[] so) => so.Select(i => "BN" + i.ToString("000")).ToArray();
@@ -159,6 +176,8 @@ namespace Cong_GDBHYT.Tests
                 Assert.Equal("03/03/2024 16:30", p.O("GridView_HIS", 0, "NGAY_RA"));
                 Assert.Equal("K01", p.O("GridView_HIS", 0, "MA_KHOA"));
                 Assert.Equal("50.000,00", p.F<TextBox>("Tong_BNTT").Text);
+                nap_thang_truoc(p, 1, 5);
+                Assert.Equal(new[] { "LK1" }, p.Cot("GridView_HIS", "mabn"));
             }
         }
 
@@ -175,6 +194,8 @@ namespace Cong_GDBHYT.Tests
                 Assert.Equal("2024-03-05 23:30:00", p.O("GridView_HIS", 1, "ngaytt"));
                 Assert.Equal("HC4797900000002", p.O("GridView_HIS", 1, "mathebhyt"));
                 Assert.Equal("2", p.F<TextBox>("Tong_BN").Text);
+                nap_thang_truoc(p, 1, 5);
+                Assert.Equal(new[] { "BN001", "BN002" }, p.Cot("GridView_HIS", "makcb"));
             }
         }
 
