@@ -30,7 +30,7 @@ namespace Cong_GDBHYT
         {
             string connectionString;
             SqlConnection cnn;
-            connectionString = string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", txt_server_130.Text, cbo_data_130.Text, txt_username_130.Text, txt_password_his.Text);
+            connectionString = string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3};", txt_server_130.Text, cbo_data_130.Text, txt_username_130.Text, txt_password_130.Text);
             cnn = new SqlConnection(connectionString);
             try
             {

@@ -470,7 +470,7 @@ namespace Cong_GDBHYT
         /// </summary>
         public void tinhtongsautru()
         {
-            string connection_bhyt = string.Format("Server={0};Database={1};User ID={2};Password={3};", txt_server_his.Text, cbo_data_130.Text, txt_username_his.Text, txt_password_his.Text);
+            string connection_bhyt = string.Format("Server={0};Database={1};User ID={2};Password={3};", txt_server_130.Text, cbo_data_130.Text, txt_username_130.Text, txt_password_130.Text);
             if (cbo_phien_ban_his.Text == "Khác")
             {
                 connection_bhyt = string.Format("Data Source={0};Initial Catalog={3};User ID={1};Password={2};", txt_server_his.Text, txt_username_his.Text, txt_password_his.Text, cbo_data_his.Text);
