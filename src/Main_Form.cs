@@ -304,7 +304,10 @@ namespace Cong_GDBHYT
                 url_id++;
                 if (url_id == 1)
                 {
-                    groupBox_captcha.Enabled = true;
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        groupBox_captcha.Enabled = true;
+                    }));
                 }
                 else if (url_id == 2)
                 {
@@ -466,9 +469,13 @@ namespace Cong_GDBHYT
                 Thread.Sleep(150);
                 Application.DoEvents();
                 var hs_id = chuoi_id.Split('^');
-                // Each id is loaded straight into the browser as a DeleteHS request, one after
-                // another with a 150 ms pause, and no load is awaited before the next one starts.
-                browser.Load("https://gdbhyt.baohiemxahoi.gov.vn/GUI7980/DeleteHS?Id=" + hs_id[i]);
+                // Each id is loaded straight into the browser as a DeleteHS request, and that load
+                // is waited for before the next one starts.
+                var tai_xoa = browser.LoadUrlAsync("https://gdbhyt.baohiemxahoi.gov.vn/GUI7980/DeleteHS?Id=" + hs_id[i]);
+                while (!tai_xoa.IsCompleted)
+                {
+                    Application.DoEvents();
+                }
                 if (i == Tong_so_hs)
                 {
                     Thread.Sleep(150);

@@ -99,6 +99,13 @@ namespace CefSharp.WinForms
             LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(false));
         }
 
+        /// <summary>Loads the address; as every load here, it has finished when this returns.</summary>
+        public Task LoadUrlAsync(string url)
+        {
+            Load(url);
+            return Task.CompletedTask;
+        }
+
         public IBrowser GetBrowser()
         {
             return this;
