@@ -258,7 +258,7 @@ namespace Cong_GDBHYT
                                     string makcb = row_1["makcb"].ToString();
                                     string mathebhyt = row_1["mathebhyt"].ToString();
                                     string mabn = row_1["mabn"].ToString();
-                                    string hoten = row_1["hoten"].ToString().Replace("'", "''''");
+                                    string hoten = row_1["hoten"].ToString().Replace("'", "''");
                                     // Substring(0, 16) throws when the value is shorter than 16
                                     // characters, which includes an empty date. That error is
                                     // caught below and ends this inner load.
@@ -286,6 +286,7 @@ namespace Cong_GDBHYT
                             Clipboard.SetText(check_xml);
                         }
                     }
+                    conn_1.Close();
                 }
 
                 catch (Exception ex)
@@ -331,7 +332,7 @@ namespace Cong_GDBHYT
                             string makcb = row["makcb"].ToString();
                             string mathebhyt = row["mathebhyt"].ToString();
                             string mabn = row["mabn"].ToString();
-                            string hoten = row["hoten"].ToString().Replace("'", "''''");
+                            string hoten = row["hoten"].ToString().Replace("'", "''");
                             string ngaydk = "";
                             string ngaytt = "";
                             if(cbo_phien_ban_his.Text == "Khác")
@@ -383,6 +384,7 @@ namespace Cong_GDBHYT
                     }
                     catch (Exception ex)
                     {
+                        conn.Close();
                         MessageBox.Show("Lỗi: E4120301 - " + ex.Message, "*LỖI THỰC THI 2*", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         if (MessageBox.Show(check_xml, "Thông tin thẻ BHYT (OK để copy)", MessageBoxButtons.OKCancel) == DialogResult.OK)
                         {
@@ -516,6 +518,7 @@ namespace Cong_GDBHYT
 
                 catch (Exception ex)
                 {
+                    conn.Close();
                     MessageBox.Show(ex.Message, "Lỗi E3002");
                 }
 

@@ -214,10 +214,13 @@ namespace Cong_GDBHYT
             if (chk_nap3360.Checked == false)
             {
                 label1.Text = "Dạng ĐT";
+                label2.Visible = true;
+                label3.Visible = true;
                 txt_file_3360_path.Visible = false;
                 cbo_dang_dt.Visible = true;
                 khoa_tt.Visible = true;
                 cbo_kieu_ngay.Visible = true;
+                chk_co_bhtt.Visible = true;
                 chk_tinh_lai_tong_tien.Visible = true;
                 btn_nap_3360.Visible = false;
                 chk_tu_dong_nap.Visible = false;
