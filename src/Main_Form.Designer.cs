@@ -144,7 +144,7 @@ namespace Cong_GDBHYT
             label18 = new System.Windows.Forms.Label();
             groupBox_tt_dang_nhap = new System.Windows.Forms.GroupBox();
             chk_khop_3360 = new System.Windows.Forms.CheckBox();
-            checkBox2 = new System.Windows.Forms.CheckBox();
+            chk_doi_excel = new System.Windows.Forms.CheckBox();
             chk_nap3360 = new System.Windows.Forms.CheckBox();
             label20 = new System.Windows.Forms.Label();
             txt_url = new System.Windows.Forms.TextBox();
@@ -152,8 +152,8 @@ namespace Cong_GDBHYT
             cbo_phien_ban_his = new System.Windows.Forms.ComboBox();
             txt_token_telegram = new System.Windows.Forms.TextBox();
             btn_con_web = new System.Windows.Forms.Button();
-            button1 = new System.Windows.Forms.Button();
-            txt_address = new System.Windows.Forms.Button();
+            btn_con_130 = new System.Windows.Forms.Button();
+            btn_con_his = new System.Windows.Forms.Button();
             txt_ma_cskcb = new System.Windows.Forms.TextBox();
             txt_id_telegram = new System.Windows.Forms.TextBox();
             txt_password_gdbh = new System.Windows.Forms.TextBox();
@@ -1504,7 +1504,7 @@ namespace Cong_GDBHYT
             // 
             groupBox_tt_dang_nhap.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             groupBox_tt_dang_nhap.Controls.Add(chk_khop_3360);
-            groupBox_tt_dang_nhap.Controls.Add(checkBox2);
+            groupBox_tt_dang_nhap.Controls.Add(chk_doi_excel);
             groupBox_tt_dang_nhap.Controls.Add(chk_nap3360);
             groupBox_tt_dang_nhap.Controls.Add(label20);
             groupBox_tt_dang_nhap.Controls.Add(txt_url);
@@ -1513,8 +1513,8 @@ namespace Cong_GDBHYT
             groupBox_tt_dang_nhap.Controls.Add(txt_token_telegram);
             groupBox_tt_dang_nhap.Controls.Add(btnUpdate);
             groupBox_tt_dang_nhap.Controls.Add(btn_con_web);
-            groupBox_tt_dang_nhap.Controls.Add(button1);
-            groupBox_tt_dang_nhap.Controls.Add(txt_address);
+            groupBox_tt_dang_nhap.Controls.Add(btn_con_130);
+            groupBox_tt_dang_nhap.Controls.Add(btn_con_his);
             groupBox_tt_dang_nhap.Controls.Add(txt_ma_cskcb);
             groupBox_tt_dang_nhap.Controls.Add(txt_id_telegram);
             groupBox_tt_dang_nhap.Controls.Add(txt_password_gdbh);
@@ -1558,15 +1558,15 @@ namespace Cong_GDBHYT
             chk_khop_3360.Text = "Khớp 3360";
             chk_khop_3360.UseVisualStyleBackColor = true;
             // 
-            // checkBox2
+            // chk_doi_excel
             // 
-            checkBox2.AutoSize = true;
-            checkBox2.Location = new System.Drawing.Point(201, 156);
-            checkBox2.Name = "checkBox2";
-            checkBox2.Size = new System.Drawing.Size(71, 17);
-            checkBox2.TabIndex = 25;
-            checkBox2.Text = "Đổi Excel";
-            checkBox2.UseVisualStyleBackColor = true;
+            chk_doi_excel.AutoSize = true;
+            chk_doi_excel.Location = new System.Drawing.Point(201, 156);
+            chk_doi_excel.Name = "chk_doi_excel";
+            chk_doi_excel.Size = new System.Drawing.Size(71, 17);
+            chk_doi_excel.TabIndex = 25;
+            chk_doi_excel.Text = "Đổi Excel";
+            chk_doi_excel.UseVisualStyleBackColor = true;
             // 
             // chk_nap3360
             // 
@@ -1633,25 +1633,25 @@ namespace Cong_GDBHYT
             btn_con_web.Text = "Kết nối thử";
             btn_con_web.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // btn_con_130
             // 
-            button1.Enabled = false;
-            button1.Location = new System.Drawing.Point(880, 17);
-            button1.Name = "button1";
-            button1.Size = new System.Drawing.Size(75, 23);
-            button1.TabIndex = 5;
-            button1.Text = "Kết nối thử";
-            button1.UseVisualStyleBackColor = true;
+            btn_con_130.Enabled = false;
+            btn_con_130.Location = new System.Drawing.Point(880, 17);
+            btn_con_130.Name = "btn_con_130";
+            btn_con_130.Size = new System.Drawing.Size(75, 23);
+            btn_con_130.TabIndex = 5;
+            btn_con_130.Text = "Kết nối thử";
+            btn_con_130.UseVisualStyleBackColor = true;
             // 
-            // txt_address
+            // btn_con_his
             // 
-            txt_address.Enabled = false;
-            txt_address.Location = new System.Drawing.Point(880, 48);
-            txt_address.Name = "txt_address";
-            txt_address.Size = new System.Drawing.Size(75, 23);
-            txt_address.TabIndex = 5;
-            txt_address.Text = "Kết nối thử";
-            txt_address.UseVisualStyleBackColor = true;
+            btn_con_his.Enabled = false;
+            btn_con_his.Location = new System.Drawing.Point(880, 48);
+            btn_con_his.Name = "btn_con_his";
+            btn_con_his.Size = new System.Drawing.Size(75, 23);
+            btn_con_his.TabIndex = 5;
+            btn_con_his.Text = "Kết nối thử";
+            btn_con_his.UseVisualStyleBackColor = true;
             // 
             // txt_ma_cskcb
             // 

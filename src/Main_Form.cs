@@ -521,7 +521,7 @@ namespace Cong_GDBHYT
         }
 
         /// <summary>
-        /// Reads the first sheet through OLE DB. ACE 12 is the default, and checkBox2 switches to
+        /// Reads the first sheet through OLE DB. ACE 12 is the default, and chk_doi_excel switches to
         /// Jet 4.0 for the older Excel 8.0 format. HDR=YES means the first row holds column names.
         /// </summary>
         public void nap_3360_1()
@@ -540,7 +540,7 @@ namespace Cong_GDBHYT
                 try
                 {
                     OleDbConnection myConnection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + txt_file_3360_path.Text + "';Extended Properties='Excel 12.0;HDR=YES;';");
-                    if (checkBox2.Checked)
+                    if (chk_doi_excel.Checked)
                     {
                         myConnection = new OleDbConnection("provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + txt_file_3360_path.Text + "';Extended Properties=Excel 8.0;");
                     }
@@ -641,11 +641,11 @@ namespace Cong_GDBHYT
         private Label label18;
         private GroupBox groupBox_tt_dang_nhap;
         private CheckBox chk_khop_3360;
-        private CheckBox checkBox2;
+        private CheckBox chk_doi_excel;
         private CheckBox chk_nap3360;
         private TextBox txt_token_telegram;
         private Button btn_con_web;
-        private Button txt_address;
+        private Button btn_con_his;
         private TextBox txt_ma_cskcb;
         private TextBox txt_id_telegram;
         private TextBox txt_password_gdbh;
@@ -725,7 +725,7 @@ namespace Cong_GDBHYT
         private RichTextBox txt_code;
         private Button btn_xoa_dong;
         private Label lbl_dotnet_ver;
-        private Button button1;
+        private Button btn_con_130;
         private TextBox txt_password_130;
         private TextBox txt_username_130;
         private TextBox txt_server_130;
