@@ -334,7 +334,7 @@ namespace Cong_GDBHYT
                 }
             }
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_con_web_Click(object sender, EventArgs e)
         {
             // A HEAD request with a 15-second timeout only tests whether the insurance site can be
             // reached; the response body is not needed.
@@ -343,7 +343,7 @@ namespace Cong_GDBHYT
             myHttpWebRequest.Method = "HEAD";
             try
             {
-                using (HttpWebResponse myHttpWebResposne = (HttpWebResponse)myHttpWebRequest.GetResponse())
+                using (HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse())
                 {
                     MessageBox.Show("Kết nối thành công", "Thông báo");
                 }

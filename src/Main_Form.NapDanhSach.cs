@@ -57,8 +57,8 @@ namespace Cong_GDBHYT
                     // stt is an IDENTITY column, but the insert below writes the grid's own
                     // numbers into it. This is why IDENTITY_INSERT is switched on around the
                     // inserts.
-                    String delete_query = @"CREATE TABLE [dbo].[baocao_his]([stt] [int] IDENTITY(1,1) NOT NULL, [makcb] [nvarchar](20) NOT NULL, [MA_THE] [nvarchar](50) NULL, [mabn] [nvarchar](20) NULL, [hoten] [nvarchar](50) NULL, [ngaydk] [datetime] NULL, [ngaytt] [datetime] NULL,[tongsautru] [nvarchar](30) NULL,[bhtt] [nvarchar](30) NULL,[bntt] [nvarchar](30) NULL )";
-                    SqlCommand myCommand2 = new SqlCommand(delete_query, cnn);
+                    String query_tao = @"CREATE TABLE [dbo].[baocao_his]([stt] [int] IDENTITY(1,1) NOT NULL, [makcb] [nvarchar](20) NOT NULL, [MA_THE] [nvarchar](50) NULL, [mabn] [nvarchar](20) NULL, [hoten] [nvarchar](50) NULL, [ngaydk] [datetime] NULL, [ngaytt] [datetime] NULL,[tongsautru] [nvarchar](30) NULL,[bhtt] [nvarchar](30) NULL,[bntt] [nvarchar](30) NULL )";
+                    SqlCommand myCommand2 = new SqlCommand(query_tao, cnn);
                     SqlDataReader myReader2;
                     myReader2 = myCommand2.ExecuteReader();
                     cnn.Close();
@@ -175,13 +175,13 @@ namespace Cong_GDBHYT
             cbo_ds_cskcb.Enabled = true;
             try
             {
-                string filepatch = Folder_Path + "\\ds_acc.txt";
-                string[] ds_cskcb_arr = File.ReadAllLines(filepatch);
-                for (int i = 0; i <= ds_cskcb_arr.Length - 1; i++)
+                string path_ds_acc = Folder_Path + "\\ds_acc.txt";
+                string[] dulieu_ds_acc = File.ReadAllLines(path_ds_acc);
+                for (int i = 0; i <= dulieu_ds_acc.Length - 1; i++)
                 {
-                    string d1 = ds_cskcb_arr[i];
-                    string[] item11 = d1.Split('|');
-                    cbo_ds_cskcb.Items.Add(item11[0]);
+                    string dong_acc = dulieu_ds_acc[i];
+                    string[] truong_acc = dong_acc.Split('|');
+                    cbo_ds_cskcb.Items.Add(truong_acc[0]);
                 }
             }
             catch { };
@@ -344,9 +344,9 @@ namespace Cong_GDBHYT
                     doc.LoadHtml(htmlDoc);
 
                     Match ketqua = System.Text.RegularExpressions.Regex.Match(htmlDoc, "dxp-lead dxp-summary(.*?)</b>");
-                    string lve_tongtrang = ketqua.Groups[1].Value;
-                    string[] item1 = lve_tongtrang.Replace(" of ", "^").Replace(" (", "^").Split('^');
-                    string[] item2 = lve_tongtrang.Replace("Page ", "^").Replace(" of ", "^").Split('^');
+                    string tom_tat_trang = ketqua.Groups[1].Value;
+                    string[] item1 = tom_tat_trang.Replace(" of ", "^").Replace(" (", "^").Split('^');
+                    string[] item2 = tom_tat_trang.Replace("Page ", "^").Replace(" of ", "^").Split('^');
 
                     tong_so_trang = int.Parse(item1[1].ToString());
                     trang_nap = int.Parse(item2[1].ToString());

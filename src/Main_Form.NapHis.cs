@@ -507,10 +507,10 @@ namespace Cong_GDBHYT
                         }
                     }
                     conn.Open();
-                    SqlDataReader dreader__tongsau_tru = cmd_tong.ExecuteReader();
-                    if (dreader__tongsau_tru.Read())
+                    SqlDataReader dreader_tongsautru = cmd_tong.ExecuteReader();
+                    if (dreader_tongsautru.Read())
                     {
-                        Tong_Tien = dreader__tongsau_tru["tongsautru"].ToString();
+                        Tong_Tien = dreader_tongsautru["tongsautru"].ToString();
                     }
                     conn.Close();
 
@@ -563,25 +563,25 @@ namespace Cong_GDBHYT
         {
             try
             {
-                string path_ghi_ds_khoa = Folder_Path + "\\ds_acc.txt";
-                string[] dulieu_ds_khoa = System.IO.File.ReadAllLines(path_ghi_ds_khoa);
-                int arr_ds_count = dulieu_ds_khoa.Length;
+                string path_ds_acc = Folder_Path + "\\ds_acc.txt";
+                string[] dulieu_ds_acc = System.IO.File.ReadAllLines(path_ds_acc);
+                int arr_ds_count = dulieu_ds_acc.Length;
                 for (int i = 0; i <= arr_ds_count - 1; i++)
                 {
-                    string tachchuoidulieu_ds_khoa = dulieu_ds_khoa[i];
+                    string dong_acc = dulieu_ds_acc[i];
                     // Each line is name|user|password|facility code|HIS server|HIS version|HIS
                     // password|HIS database. Missing trailing fields throw inside the inner try
                     // blocks, which keeps the fields already assigned.
-                    string[] timkiem_khoa = tachchuoidulieu_ds_khoa.Split(new Char[] { '|' });
-                    if (cbo_ds_cskcb.Text == timkiem_khoa[0])
+                    string[] truong_acc = dong_acc.Split(new Char[] { '|' });
+                    if (cbo_ds_cskcb.Text == truong_acc[0])
                     {
-                        txt_username_gdbh.Text = timkiem_khoa[1];
-                        txt_user.Text = timkiem_khoa[1];
-                        txt_password_gdbh.Text = timkiem_khoa[2];
-                        txt_password.Text = timkiem_khoa[2];
+                        txt_username_gdbh.Text = truong_acc[1];
+                        txt_user.Text = truong_acc[1];
+                        txt_password_gdbh.Text = truong_acc[2];
+                        txt_password.Text = truong_acc[2];
                         try
                         {
-                            txt_ma_cskcb.Text = timkiem_khoa[3];
+                            txt_ma_cskcb.Text = truong_acc[3];
                         }
                         catch
                         {
@@ -590,10 +590,10 @@ namespace Cong_GDBHYT
                         tabControl.SelectedIndex = 0;
                         try
                         {
-                            txt_server_his.Text = timkiem_khoa[4];
-                            cbo_phien_ban_his.Text = timkiem_khoa[5];
-                            txt_password_his.Text = timkiem_khoa[6];
-                            cbo_data_his.Text = timkiem_khoa[7];
+                            txt_server_his.Text = truong_acc[4];
+                            cbo_phien_ban_his.Text = truong_acc[5];
+                            txt_password_his.Text = truong_acc[6];
+                            cbo_data_his.Text = truong_acc[7];
                         }
                         catch
                         {
