@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Net;
 using System.Threading;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -44,8 +43,7 @@ namespace Cong_GDBHYT
                         "DROP TABLE baocao_his",
                         cnn
                     );
-                    SqlDataReader myReader1;
-                    myReader1 = myCommand1.ExecuteReader();
+                    myCommand1.ExecuteReader();
                     cnn.Close();
                 }
                 catch { };
@@ -59,8 +57,7 @@ namespace Cong_GDBHYT
                     // inserts.
                     String query_tao = @"CREATE TABLE [dbo].[baocao_his]([stt] [int] IDENTITY(1,1) NOT NULL, [makcb] [nvarchar](20) NOT NULL, [MA_THE] [nvarchar](50) NULL, [mabn] [nvarchar](20) NULL, [hoten] [nvarchar](50) NULL, [ngaydk] [datetime] NULL, [ngaytt] [datetime] NULL,[tongsautru] [nvarchar](30) NULL,[bhtt] [nvarchar](30) NULL,[bntt] [nvarchar](30) NULL )";
                     SqlCommand myCommand2 = new SqlCommand(query_tao, cnn);
-                    SqlDataReader myReader2;
-                    myReader2 = myCommand2.ExecuteReader();
+                    myCommand2.ExecuteReader();
                     cnn.Close();
                 }
                 catch { };
@@ -226,14 +223,8 @@ namespace Cong_GDBHYT
             {
                 try
                 {
-                    using (WebClient client = new WebClient())
-                    {
-                        client.Headers.Add(HttpRequestHeader.UserAgent, "AvoidError");
-                    };
-
                     var doc = new HtmlAgilityPack.HtmlDocument();
                     doc.LoadHtml(richTextBox1.Text);
-                    DataTable table = new DataTable();
 
                     // The pager summary has the form "Page X of Y (...". Splitting at " of " and "
                     // (" gives Y in item1[1], and splitting at "Page " and " of " gives X in
@@ -241,8 +232,8 @@ namespace Cong_GDBHYT
                     String[] item1 = System.Text.RegularExpressions.Regex.Match(richTextBox1.Text, "dxp-lead dxp-summary(.*?)</b>").Groups[1].Value.Replace(" of ", "^").Replace(" (", "^").Split('^');
                     String[] item2 = System.Text.RegularExpressions.Regex.Match(richTextBox1.Text, "dxp-lead dxp-summary(.*?)</b>").Groups[1].Value.Replace("Page ", "^").Replace(" of ", "^").Split('^');
 
-                    tong_so_trang = int.Parse(item1[1].ToString());
-                    trang_nap = int.Parse(item2[1].ToString());
+                    tong_so_trang = int.Parse(item1[1]);
+                    trang_nap = int.Parse(item2[1]);
                     int lenh_nap = int.Parse(cbo_so_hs.Text);
 
                     // With automatic loading turned off, only one page counts as the total.
@@ -300,7 +291,7 @@ namespace Cong_GDBHYT
                                         // A row is added only when its number is above the count
                                         // already loaded. Rows from a page that was loaded before
                                         // are not added twice.
-                                        if (mabn != "" && (int.Parse(stt.ToString()) > int.Parse(txt_tong_bn_gd.Text)))
+                                        if (mabn != "" && (int.Parse(stt) > int.Parse(txt_tong_bn_gd.Text)))
                                         {
                                             GridView_Web.Rows.Add(stt, mabn, "", hoten, NGAY_VAO, MA_THE, batdau, ketthuc, tongchi, "", bhtt, bntt);
                                         }
@@ -348,8 +339,8 @@ namespace Cong_GDBHYT
                     string[] item1 = tom_tat_trang.Replace(" of ", "^").Replace(" (", "^").Split('^');
                     string[] item2 = tom_tat_trang.Replace("Page ", "^").Replace(" of ", "^").Split('^');
 
-                    tong_so_trang = int.Parse(item1[1].ToString());
-                    trang_nap = int.Parse(item2[1].ToString());
+                    tong_so_trang = int.Parse(item1[1]);
+                    trang_nap = int.Parse(item2[1]);
 
                     if (chk_tu_dong_nap.Checked == false) tong_so_trang = 1;
 
@@ -475,7 +466,6 @@ namespace Cong_GDBHYT
             int tong_bn = rowcp - 1;
             double tc = 0;
             double bh = 0;
-            double bn = 0;
             for (int i = 0; i < rowcp - 1; i++)
             {
                 try

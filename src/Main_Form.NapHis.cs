@@ -35,7 +35,7 @@ namespace Cong_GDBHYT
                 // The table is dropped and rebuilt on every load so it holds only this run's rows.
                 // The error is ignored so a first run with no table still goes on.
                 SqlCommand cmd_nhan = new SqlCommand("DROP TABLE baocao_his", conn);
-                SqlDataReader reader_nhan = cmd_nhan.ExecuteReader();
+                cmd_nhan.ExecuteReader();
                 conn.Close();
             }
             catch
@@ -49,7 +49,7 @@ namespace Cong_GDBHYT
                 // too, that error is also ignored, and new rows are appended to the old ones.
                 string query_tao = "CREATE TABLE [dbo].[baocao_his]([stt] [int] IDENTITY(1,1) NOT NULL, [MA_BN] [nvarchar](20) NOT NULL, [MA_THE] [nvarchar](50) NULL, [mabn] [nvarchar](20) NULL, [HO_TEN] [nvarchar](50) NULL, [NGAY_VAO] [nvarchar](30) NULL, [NGAY_RA] [nvarchar](30) NULL,[T_TONGCHI] [nvarchar](30) NULL,[T_BHTT] [nvarchar](30) NULL,[MA_KHOA] [nvarchar](200) NULL )";
                 SqlCommand cmd_nhan1 = new SqlCommand(query_tao, conn);
-                SqlDataReader reader_nhan1 = cmd_nhan1.ExecuteReader();
+                cmd_nhan1.ExecuteReader();
                 conn.Close();
             }
             catch
@@ -104,10 +104,7 @@ namespace Cong_GDBHYT
             // The end bound is moved to the next day at 00:00 and compared with "<", so the whole
             // chosen end day is included. An end day of the 5th gives a bound of the 6th at
             // 00:00:00.
-            string dateString_den_cong_1 = date_den.AddDays(1).ToString("dd/MM/yyyy");
-            // The +1 day value is formatted and parsed back, which leaves the same date with the
-            // time at midnight.
-            DateTime date_den_cong_1 = DateTime.ParseExact(dateString_den_cong_1, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            DateTime date_den_cong_1 = date_den.AddDays(1);
             string dateString_den = date_den_cong_1.ToString("yyyy-dd-MM");
             string dateString_den_520 = date_den_cong_1.ToString("yyyy-MM-dd");
 
@@ -532,7 +529,7 @@ namespace Cong_GDBHYT
                         string Tong_Tien_1 = Double.Parse(Tong_Tien).ToString();
                         // The update matches on MA_BN, so every row sharing that value gets the
                         // same total.
-                        SqlCommand cmd_update_1 = new SqlCommand("UPDATE baocao_his set T_TONGCHI = '" + sql_text(Tong_Tien_1) + "' WHERE MA_BN = '" + sql_text(makcb) + "'" + "", conn_bhyt);
+                        SqlCommand cmd_update_1 = new SqlCommand("UPDATE baocao_his set T_TONGCHI = '" + sql_text(Tong_Tien_1) + "' WHERE MA_BN = '" + sql_text(makcb) + "'", conn_bhyt);
                         cmd_update_1.ExecuteNonQuery();
                     }
                     catch (Exception ex)

@@ -25,7 +25,7 @@ namespace Cong_GDBHYT
     public partial class Main_Form : Form
     {
         private string loai_hs = "";
-        string Folder_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location).ToString();
+        string Folder_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         public Main_Form()
         {
             InitializeComponent();
