@@ -478,13 +478,13 @@ namespace Cong_GDBHYT
 
             string connectionString = String.Format("Server={0};Database={1};User ID={2};Password={3};", txt_server_his.Text, cbo_data_his.Text, txt_username_his.Text, txt_password_his.Text);
             SqlConnection conn = new SqlConnection(connectionString);
-            string cq = "SELECT * FROM baocao_his";
+            string qry_baocao = "SELECT * FROM baocao_his";
                 conn_bhyt.Open();
-            SqlDataAdapter adattt = new SqlDataAdapter(cq, conn_bhyt);
-            DataTable dttt = new DataTable();
-            adattt.Fill(dttt);
+            SqlDataAdapter adapter_baocao = new SqlDataAdapter(qry_baocao, conn_bhyt);
+            DataTable dt_baocao = new DataTable();
+            adapter_baocao.Fill(dt_baocao);
 
-            foreach (DataRow row in dttt.Rows)
+            foreach (DataRow row in dt_baocao.Rows)
             {
                 string Tong_Tien = "";
                 string makcb = row["MA_BN"].ToString();
