@@ -121,9 +121,9 @@ namespace Cong_GDBHYT
                     // Server can convert them to datetime. The range filter compares them as
                     // numbers against the From date at 0000 and the To date at 2359, so both end
                     // days are included.
-                    String chuoi_sql = "SELECT stt,ma_bn makcb, ma_the mathebhyt,ho_ten hoten, convert(datetime, stuff(stuff(ngay_vao, 9, 0, ' '), 12, 0, ':')) AS ngaydk,"
-                    + "convert(datetime, stuff(stuff(ngay_ra, 9, 0, ' '), 12, 0, ':')) ngaytt, NGAY_TTOAN, "
-                    + "t_tongchi tongsautru, t_bhtt bhtt,t_bntt bnphainopthem, Gioi_tinh,NGAY_SINH,GT_THE_TU,GT_THE_DEN,MA_DKBD "
+                    String chuoi_sql = "SELECT stt,ma_bn MA_BN, ma_bn mabn, ma_the MA_THE,ho_ten HO_TEN, convert(datetime, stuff(stuff(ngay_vao, 9, 0, ' '), 12, 0, ':')) AS NGAY_VAO,"
+                    + "convert(datetime, stuff(stuff(ngay_ra, 9, 0, ' '), 12, 0, ':')) NGAY_RA, NGAY_TTOAN, "
+                    + "t_tongchi T_TONGCHI, t_bhtt T_BHTT,t_bntt T_BNTT, Gioi_tinh,NGAY_SINH,GT_THE_TU,GT_THE_DEN,MA_DKBD "
                     + "FROM DS_3360 WHERE CONVERT(float, ngay_vao) >= '" + DateTime.ParseExact(ngay_tt_tu.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("yyyyMMdd0000") + "' AND  CONVERT(float, ngay_ra) <= '" + DateTime.ParseExact(ngay_tt_den.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("yyyyMMdd2359") + "'";
                     txt_code.Text = chuoi_sql;
                     SqlDataAdapter da_cp = new SqlDataAdapter(chuoi_sql, conn_130);

@@ -190,12 +190,16 @@ namespace Cong_GDBHYT.Tests
                 + "INSERT INTO DS_3360 (stt, ma_bn, ma_the, ho_ten, ngay_vao, ngay_ra, t_tongchi, t_bhtt, t_bntt) VALUES (3, 'BN003', 'HC4797900000003', 'C', '202403050800', '202403060100', 130000, 104000, 26000)")))
             {
                 nap(p, 1, 5);
-                Assert.Equal(new[] { "BN001", "BN002" }, p.Cot("GridView_HIS", "makcb"));
-                Assert.Equal("2024-03-05 23:30:00", p.O("GridView_HIS", 1, "ngaytt"));
-                Assert.Equal("HC4797900000002", p.O("GridView_HIS", 1, "mathebhyt"));
+                Assert.Equal(new[] { "BN001", "BN002" }, p.Cot("GridView_HIS", "mabn"));
+                Assert.Equal(new[] { "BN001", "BN002" }, p.Cot("GridView_HIS", "MA_BN"));
+                Assert.Equal("2024-03-05 23:30:00", p.O("GridView_HIS", 1, "NGAY_RA"));
+                Assert.Equal("HC4797900000002", p.O("GridView_HIS", 1, "MA_THE"));
+                Assert.Equal("B", p.O("GridView_HIS", 1, "HO_TEN"));
                 Assert.Equal("2", p.F<TextBox>("Tong_BN").Text);
+                Assert.Equal("230.000,00", p.F<TextBox>("tongtien").Text);
+                Assert.Equal("184.000,00", p.F<TextBox>("Tong_BHTT").Text);
                 nap_thang_truoc(p, 1, 5);
-                Assert.Equal(new[] { "BN001", "BN002" }, p.Cot("GridView_HIS", "makcb"));
+                Assert.Equal(new[] { "BN001", "BN002" }, p.Cot("GridView_HIS", "mabn"));
             }
         }
 
